@@ -4,8 +4,7 @@ using System.Linq;
 
 namespace Code.DOF
 {
-    [Serializable]
-    public class Helpers2
+    public partial class Helpers2
     {
         /// <summary>
         /// 验证招标文件

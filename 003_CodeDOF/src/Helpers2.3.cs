@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Code.DOO;
 using System.Xml.Serialization;
 
 namespace Code.DOF

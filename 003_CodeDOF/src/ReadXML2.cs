@@ -1,4 +1,3 @@
-using Code.Dao.WcfXML;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
