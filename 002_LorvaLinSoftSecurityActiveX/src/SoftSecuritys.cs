@@ -16,11 +16,11 @@ namespace LorvaLin.SoftSecurityActiveX
     [Guid("8D59EC2B-B651-44b8-8111-00A1F7A4B0A2")]
     public class SoftSecuritys : IObjectSafety
     {
-        private const string _IID_IDispatch = "{00020400-0000-0000-C000-000000000046}";
+        private const string _IID_IDispatch = "{00020400-0000-0000-c000-000000000046}";
         private const string _IID_IDispatchEx = "{a6ef9860-c720-11d0-9337-00a0c90dcaa9}";
-        private const string _IID_IPersistStorage = "{0000010A-0000-0000-C000-000000000046}";
-        private const string _IID_IPersistStream = "{00000109-0000-0000-C000-000000000046}";
-        private const string _IID_IPersistPropertyBag = "{37D84F60-42CB-11CE-8135-00AA004BB851}";
+        private const string _IID_IPersistStorage = "{0000010a-0000-0000-c000-000000000046}";
+        private const string _IID_IPersistStream = "{00000109-0000-0000-c000-000000000046}";
+        private const string _IID_IPersistPropertyBag = "{37d84f60-42cb-11ce-8135-00aa004bb851}";
         private const int INTERFACESAFE_FOR_UNTRUSTED_CALLER = 0x00000001;
         private const int INTERFACESAFE_FOR_UNTRUSTED_DATA = 0x00000002;
         private const int S_OK = 0;
