@@ -449,11 +449,6 @@ namespace Code.DOF
                                     resultdo.Result = "未通过";
                                     resultdo.FalseList.Add("<span class=\"r_f\">★</span>措施项目表清单名称[" + item.TheName + "]序号不能为空");
                                 }
-
-                                if (item.LeiBie == "措施项")
-                                {
-                                    CsTexu++;
-                                }
                             }
 
                             if (item.LeiBie == "措施项")
@@ -764,12 +759,12 @@ namespace Code.DOF
                             {
                                 if (isValidate.ZB_ZGJ_IsVal1 == 1)
                                 {
-                                    resultdo.FalseList.Add("<span class=\"b_f\">☆</span>材料设备暂估价编码[" + item.XuHao + "]编码不能为空");
+                                    resultdo.FalseList.Add("<span class=\"b_f\">☆</span>材料设备暂估价序号[" + item.XuHao + "]编码不能为空");
                                 }
                                 if (isValidate.ZB_ZGJ_IsVal1 == 2)
                                 {
                                     resultdo.Result = "未通过";
-                                    resultdo.FalseList.Add("<span class=\"r_f\">★</span>材料设备暂估价编码[" + item.XuHao + "]编码不能为空");
+                                    resultdo.FalseList.Add("<span class=\"r_f\">★</span>材料设备暂估价序号[" + item.XuHao + "]编码不能为空");
                                 }
                             }
                         }
@@ -1025,7 +1020,7 @@ namespace Code.DOF
 
                     if (isValidate.ZB_AQWM_IsVal1 > 0 && gc.ZY == "建筑")
                     {
-                        if (aqwmfl != isValidate.ZB_AQWM_FL1)
+                        if (Round(aqwmfl, 2) != isValidate.ZB_AQWM_FL1)
                         {
                             if (isValidate.ZB_AQWM_IsVal1 == 1)
                             {
@@ -1040,7 +1035,7 @@ namespace Code.DOF
                     }
                     if (isValidate.ZB_AQWM_IsVal2 > 0 && gc.ZY == "安装")
                     {
-                        if (aqwmfl != isValidate.ZB_AQWM_FL2)
+                        if (Round(aqwmfl, 2) != isValidate.ZB_AQWM_FL2)
                         {
                             if (isValidate.ZB_AQWM_IsVal2 == 1)
                             {
@@ -1055,7 +1050,7 @@ namespace Code.DOF
                     }
                     if (isValidate.ZB_AQWM_IsVal3 > 0 && gc.ZY == "市政")
                     {
-                        if (aqwmfl != isValidate.ZB_AQWM_FL3)
+                        if (Round(aqwmfl, 2) != isValidate.ZB_AQWM_FL3)
                         {
                             if (isValidate.ZB_AQWM_IsVal3 == 1)
                             {
@@ -1070,7 +1065,7 @@ namespace Code.DOF
                     }
                     if (isValidate.ZB_AQWM_IsVal4 > 0 && gc.ZY == "园林绿化")
                     {
-                        if (aqwmfl != isValidate.ZB_AQWM_FL4)
+                        if (Round(aqwmfl, 2) != isValidate.ZB_AQWM_FL4)
                         {
                             if (isValidate.ZB_AQWM_IsVal4 == 1)
                             {
@@ -1162,7 +1157,7 @@ namespace Code.DOF
                                         gge += double.Parse(gc.GFSJList[h].FL);
                                     }
                                 }
-                                if (gge != isValidate.ZB_GF_FL)
+                                if (Round(gge, 2) != isValidate.ZB_GF_FL)
                                 {
                                     if (isValidate.ZB_GF_IsVal == 1)
                                     {

@@ -1504,11 +1504,11 @@ namespace Code.DOF
                                         if (pscl.BianHao == gcdo.PsclList[l].BianHao)
                                         {
                                             if (isValidate.TB_PSCL_IsVal5 == 1)
-                                                resultDO.FalseList.Add("<span class=\"b_f\">☆</span>新增需评审材料序号[" + pscl.BianHao + "]与序号[" + gcdo.PsclList[l].XuHao + "]编码重复");
+                                                resultDO.FalseList.Add("<span class=\"b_f\">☆</span>新增需评审材料编号[" + pscl.BianHao + "]与序号[" + gcdo.PsclList[l].XuHao + "]编码重复");
                                             if (isValidate.TB_PSCL_IsVal5 == 2)
                                             {
                                                 resultDO.Result = "未通过";
-                                                resultDO.FalseList.Add("<span class=\"r_f\">★</span>新增需评审材料序号[" + pscl.BianHao + "]与序号[" + gcdo.PsclList[l].XuHao + "]编码重复");
+                                                resultDO.FalseList.Add("<span class=\"r_f\">★</span>新增需评审材料编号[" + pscl.BianHao + "]与序号[" + gcdo.PsclList[l].XuHao + "]编码重复");
                                             }
                                         }
                                 }
