@@ -6,17 +6,11 @@ using Xunit;
 // Helpers2.ValidateTBFile: the bid checked on its own and against the tender, by family.
 public class BidRuleTests
 {
-    const string Fail = "<span class=\"r_f\">★</span>";
+    const string Fail = Data.Fail;
 
     static ResultDO Check(DanXiang bid, int level = 2)
     {
         return Assert.Single(Helpers2.ValidateTBFile(bid, Data.Rules(level)));
-    }
-
-    static void AssertFindings(ResultDO result, params string[] expected)
-    {
-        Assert.Equal("未通过", result.Result);
-        Assert.Equal(expected.Select(e => e.StartsWith("<") ? e : Fail + e).OrderBy(e => e), result.FalseList.OrderBy(e => e));
     }
 
     [Fact]
@@ -35,7 +29,7 @@ public class BidRuleTests
         ResultDO warn = Check(bid, 1);
         Assert.Equal("通过", warn.Result);
         Assert.Equal(new[] { "<span class=\"b_f\">☆</span>需评审材料序号[1]名称(“电缆”)与DZB文件(“铜芯电缆”)不一致" }, warn.FalseList);
-        AssertFindings(Check(bid, 2), "需评审材料序号[1]名称(“电缆”)与DZB文件(“铜芯电缆”)不一致");
+        Data.AssertFindings(Check(bid, 2), "需评审材料序号[1]名称(“电缆”)与DZB文件(“铜芯电缆”)不一致");
         Assert.Empty(Check(bid, 0).FalseList);
     }
 
@@ -49,7 +43,7 @@ public class BidRuleTests
         rows[0].ShuLiang = "90";
         rows[0].ZHHJ = "0";
         rows[1].RGF = "7";
-        AssertFindings(Check(bid),
+        Data.AssertFindings(Check(bid),
             "分部分项表清单序号[1]编码与DZB文件不一致，当前为“010101001009”，DZB文件为“010101001001”",
             "分部分项表清单序号[1]单位与DZB文件不一致，当前为“m3”，DZB文件为“m2”",
             "分部分项表清单序号[1]工程量与DZB文件不一致，当前为“90”，DZB文件为“100”",
@@ -64,7 +58,7 @@ public class BidRuleTests
         rows[1].ZHDJ = "17";
         rows[1].RGF = "11";
         rows.RemoveAt(0);
-        AssertFindings(Check(bid), "分部分项清单个数(1)与招标文件(2)不符");
+        Data.AssertFindings(Check(bid), "分部分项清单个数(1)与招标文件(2)不符");
     }
 
     [Fact]
@@ -75,7 +69,7 @@ public class BidRuleTests
         rows[0].ZHHJ = "0";
         rows[4].TheName = "夜间施工";
         rows.Add(new CSXMDO { XuHao = "4", LeiBie = "措施项", BianMa = "", TheName = "", ShuLiang = "2", DanWei = "m", ZHHJ = "5", FL = "0" });
-        AssertFindings(Check(bid),
+        Data.AssertFindings(Check(bid),
             "<span class=r_f>★</span>措施项目表清单序号[1]综合合价不能为\"0\"或\"负\"",
             "措施项目表清单序号[2]名称(“夜间施工”)与DZB文件(“冬雨季、夜间施工措施费”)不一致",
             "措施项目清单综合合价之和(13)不等于汇总分析中的措施项目费(38)",
@@ -86,7 +80,7 @@ public class BidRuleTests
 
         rows.RemoveRange(4, 3);
         rows.Add(new CSXMDO { XuHao = "", LeiBie = "措施项", TheName = "夜间施工", ShuLiang = "1", DanWei = "项", ZHHJ = "8", FL = "0" });
-        AssertFindings(Check(bid),
+        Data.AssertFindings(Check(bid),
             "<span class=r_f>★</span>措施项目表清单序号[1]综合合价不能为\"0\"或\"负\"",
             "措施项目清单综合合价之和(0)不等于汇总分析中的措施项目费(38)",
             "措施项目清单个数(5)不能小于招标文件(6)",
@@ -104,7 +98,7 @@ public class BidRuleTests
         unit.JRGList[0].DanWei = "天";
         unit.JRGList.Add(new JRGDO { XuHao = "2.2", TheName = "", DanWei = "", ShuLiang = "0", ZHHJ = "0" });
         unit.QTXMList.Add(new QTXMDO { XuHao = "3", TheName = "", DanWei = "项", ShuLiang = "-1", ZHHJ = "1", TheType = 1 });
-        AssertFindings(Check(bid),
+        Data.AssertFindings(Check(bid),
             "其他项目表清单序号[1]合价(“90”)与DZB文件(“100”)不一致",
             "其他项目清单综合合价之和(151)不等于汇总分析中的其他项目费(160)",
             "其他项目表清单序号[2]名称(“零星工作”)与DZB文件(“计日工”)不一致",
@@ -126,7 +120,7 @@ public class BidRuleTests
         rows[0].BianHao = "28030106";
         rows[0].ZHHJ = "0";
         rows.Add(new PSCLDO { XuHao = "2", BianHao = "28030106", TheName = "", DanWei = "斗", ZHHJ = "5" });
-        AssertFindings(Check(bid),
+        Data.AssertFindings(Check(bid),
             "需评审材料序号[1]编码(“28030106”)与DZB文件(“28030105”)不一致",
             "需评审材料序号[1]综合合价不能为\"0\"或\"负\"",
             "新增需评审材料编号[28030106]与序号[1]编码重复",
@@ -134,7 +128,7 @@ public class BidRuleTests
             "新增需评审材料编号[28030106]单位不唯一");
 
         rows.Clear();
-        AssertFindings(Check(bid), "需评审材料个数(0)小于招标文件(1)");
+        Data.AssertFindings(Check(bid), "需评审材料个数(0)小于招标文件(1)");
     }
 
     [Fact]
@@ -148,7 +142,7 @@ public class BidRuleTests
         unit.CLSBZGJList.Clear();
         unit.CLSBZGJList.Add(new CLSBZGJDO { XuHao = "1", BianHao = "01010102", TheName = "钢筋", DanWei = "kg", ZHDJ = "4300" });
         unit.CLSBZGJList.Add(new CLSBZGJDO { XuHao = "2", BianHao = "01010103", TheName = "圆钢", DanWei = "t", ZHDJ = "4000" });
-        AssertFindings(Check(bid),
+        Data.AssertFindings(Check(bid),
             "甲供材料或设备编号[04010101]名称(“水泥P42.5”)与DZB文件(“水泥”)不一致",
             "甲供材料或设备编号[04010101]单价(“460”)与DZB文件(“450”)不一致",
             "甲供材料或设备个数(2)与招标文件(1)不符",
@@ -168,7 +162,7 @@ public class BidRuleTests
         rows[2].DJ = "0";
         rows.Add(new RCJDO { TheType = "材料", BianHao = "01010101", TheName = "圆钢", DJ = "-1", DW = "t" });
         rows.Add(new RCJDO { TheType = "配合比", BianHao = "", TheName = "砂浆", DJ = "200", DW = "m3" });
-        AssertFindings(Check(bid),
+        Data.AssertFindings(Check(bid),
             "人材机库编号[01010101]单价不能为0",
             "人材机库名称[钢筋]与名称[圆钢]编码重复，当前编码为‘01010101’",
             "人材机库名称[圆钢]与名称[钢筋]编码重复，当前编码为‘01010101’",
@@ -189,7 +183,7 @@ public class BidRuleTests
         fees.Single(f => f.TheName == "安全文明施工措施费").JC = "人工费";
         fees.Single(f => f.TheName == "税金").FL = "3";
         fees.Single(f => f.TheName == "税金").JC = "直接费";
-        AssertFindings(Check(bid),
+        Data.AssertFindings(Check(bid),
             "投标文件总造价计算基础应(“一+二”)等于招标文件总造价计算基础(“一+二+三+四+五”)",
             "规费税金清单中序号[1]规费的计算基础(“直接费”)与DZB文件(“人工费+机械费”)不一致",
             "规费税金清单中序号[1]规费的费率(“3.4”)与DZB文件(“3.3”)不一致",

@@ -1,10 +1,20 @@
 using System.IO;
 using System.Linq;
 using Code.DOF;
+using Xunit;
 
 // Loads the sample tender and bid files and builds rule settings that the clean data keeps.
 static class Data
 {
+    public const string Fail = "<span class=\"r_f\">★</span>";
+
+    // A failed result with exactly these findings, in any order; a finding without markup gets the ★ prefix.
+    public static void AssertFindings(ResultDO result, params string[] expected)
+    {
+        Assert.Equal("未通过", result.Result);
+        Assert.Equal(expected.Select(e => e.StartsWith("<") ? e : Fail + e).OrderBy(e => e), result.FalseList.OrderBy(e => e));
+    }
+
     public static string Path(string name)
     {
         return System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "data", name);

@@ -6,17 +6,11 @@ using Xunit;
 // Helpers2.ValidateSXJFile: the on-site opening rules on the bid.
 public class OnSiteRuleTests
 {
-    const string Fail = "<span class=\"r_f\">★</span>";
+    const string Fail = Data.Fail;
 
     static ResultDO Check(DanXiang bid, int level = 2)
     {
         return Assert.Single(Helpers2.ValidateSXJFile(bid, Data.Rules(level), null));
-    }
-
-    static void AssertFindings(ResultDO result, params string[] expected)
-    {
-        Assert.Equal("未通过", result.Result);
-        Assert.Equal(expected.OrderBy(e => e), result.FalseList.OrderBy(e => e));
     }
 
     // Messages of the shared rate and consumption checks are HTML-encoded whole.
@@ -34,7 +28,7 @@ public class OnSiteRuleTests
         ResultDO warn = Check(bid, 1);
         Assert.Equal("通过", warn.Result);
         Assert.Equal(new[] { "<span class=\"b_f\">☆</span>人材机库材料编码[00010101]单价应等于'120'，当前为“130”" }, warn.FalseList);
-        AssertFindings(Check(bid, 2), Fail + "人材机库材料编码[00010101]单价应等于'120'，当前为“130”");
+        Data.AssertFindings(Check(bid, 2), Fail + "人材机库材料编码[00010101]单价应等于'120'，当前为“130”");
         Assert.Empty(Check(bid, 0).FalseList);
     }
 
@@ -51,7 +45,7 @@ public class OnSiteRuleTests
         extended.BianHao = "01-0002A";
         extended.DEZM_RCJList[0].SYHL = "9";
         extended.ZYLB = "";
-        AssertFindings(Check(bid),
+        Data.AssertFindings(Check(bid),
             Encoded("分部分项清单编码[010101001001]中子目[01-0001]的人材机[00010101]使用含量(0.03)应等于原始含量(0.02)"),
             Encoded("分部分项清单编码[010101001001]中子目[01-0001]利润计算基础应等于'人工费+机械费'，当前为'人工费'"),
             Encoded("分部分项清单编码[010101001001]中子目[01-0001]管理费费率应等于'15'，当前为'20'"),
@@ -80,7 +74,7 @@ public class OnSiteRuleTests
         unit.CsxmList[1].FL = "1.4";
         unit.CsxmList[1].JC = "直接费";
         unit.CsxmList[5].DEZMList[0].GLF_FL = "12";
-        AssertFindings(Check(bid),
+        Data.AssertFindings(Check(bid),
             Fail + "措施项目清单序号[1.1]" + WebUtility.HtmlEncode("环境保护") + "计算基础应等于'" + WebUtility.HtmlEncode("分部分项工程费") + "'，当前为“" + WebUtility.HtmlEncode("直接费") + "”",
             Fail + "措施项目清单序号[1.1]" + WebUtility.HtmlEncode("环境保护") + "费率应等于'1.5'，当前为“1.4”",
             Encoded("措施项目清单序号[2.1]中子目[01-0100]管理费费率(12)应等于'15'"));
@@ -91,6 +85,6 @@ public class OnSiteRuleTests
     {
         DanXiang bid = Data.Bid();
         Data.Unit(bid.TBFile).RCJList[1].DJ = "4600";
-        AssertFindings(Check(bid), Fail + "人材机库材料编码[01010101]单价应在[4000,4500]之间，当前为“4600”");
+        Data.AssertFindings(Check(bid), Fail + "人材机库材料编码[01010101]单价应在[4000,4500]之间，当前为“4600”");
     }
 }

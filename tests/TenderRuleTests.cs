@@ -6,17 +6,11 @@ using Xunit;
 // Helpers2.ValidateZBFile: the tender rules, by family.
 public class TenderRuleTests
 {
-    const string Fail = "<span class=\"r_f\">★</span>";
+    const string Fail = Data.Fail;
 
     static ResultDO Check(DanXiang tender, int level = 2)
     {
         return Assert.Single(Helpers2.ValidateZBFile(tender, Data.Rules(level)));
-    }
-
-    static void AssertFindings(ResultDO result, params string[] expected)
-    {
-        Assert.Equal("未通过", result.Result);
-        Assert.Equal(expected.Select(e => Fail + e).OrderBy(e => e), result.FalseList.OrderBy(e => e));
     }
 
     // Also the safety-rate sum 1.5 + 0.7 + 0.1 against 2.3 and the 规费 sum 2.6 + 0.5 + 0.2 against 3.3.
@@ -36,7 +30,7 @@ public class TenderRuleTests
         ResultDO warn = Check(tender, 1);
         Assert.Equal("通过", warn.Result);
         Assert.Equal(new[] { "<span class=\"b_f\">☆</span>分部分项表清单序号[1]工程量不能为零" }, warn.FalseList);
-        AssertFindings(Check(tender, 2), "分部分项表清单序号[1]工程量不能为零");
+        Data.AssertFindings(Check(tender, 2), "分部分项表清单序号[1]工程量不能为零");
         Assert.Empty(Check(tender, 0).FalseList);
     }
 
@@ -49,7 +43,7 @@ public class TenderRuleTests
         row.TheName = "";
         row.DanWei = "平米";
         row.ShuLiang = "-5";
-        AssertFindings(Check(tender),
+        Data.AssertFindings(Check(tender),
             "分部分项表清单序号[2]编码的流水号003出现间断，应该是002",
             "分部分项表清单序号[2]名称不能为空",
             "分部分项表清单序号[2]单位不唯一",
@@ -59,7 +53,7 @@ public class TenderRuleTests
         row.TheName = "挖一般土方";
         row.DanWei = "";
         row.ShuLiang = "";
-        AssertFindings(Check(tender),
+        Data.AssertFindings(Check(tender),
             "分部分项表清单编码[010101001001]重复",
             "分部分项表清单序号[2]编码的流水号001出现间断，应该是002",
             "分部分项表清单序号[2]单位不能为空",
@@ -74,7 +68,7 @@ public class TenderRuleTests
         GCDO unit = Data.Unit(tender.ZBFile);
         unit.FbfxList[1].XuHao = "";
         unit.CsxmList[4].XuHao = "";
-        AssertFindings(Check(tender),
+        Data.AssertFindings(Check(tender),
             "分部分项表清单名称[挖一般土方]序号不能为空",
             "分部分项表清单序号[2]不存在，导致序号不连续",
             "措施项目表清单名称[冬雨季、夜间施工措施费]序号不能为空",
@@ -91,7 +85,7 @@ public class TenderRuleTests
         rows[5].TheName = "";
         rows[5].ShuLiang = "2";
         rows[5].DanWei = "m2";
-        AssertFindings(Check(tender),
+        Data.AssertFindings(Check(tender),
             "措施项目表清单序号[1]应等于“安全文明施工(含环境保护、文明施工、安全施工、临时设施)”，不能为“安全文明施工”",
             "措施项目表清单序号[2]应等于“冬雨季、夜间施工措施费”，不能为“夜间施工”",
             "措施项目表清单序号[2.1]名称不能为空",
@@ -106,7 +100,7 @@ public class TenderRuleTests
         List<PSCLDO> rows = Data.Unit(tender.ZBFile).PsclList;
         rows.Add(new PSCLDO { XuHao = "2", BianHao = "28030105", TheName = "", DanWei = "", ZHDJ = "12" });
         rows.Add(new PSCLDO { XuHao = "3", BianHao = "", TheName = "砂", DanWei = "斗", ZHDJ = "0" });
-        AssertFindings(Check(tender),
+        Data.AssertFindings(Check(tender),
             "需评审材料表清单编码[28030105]重复",
             "需评审材料表清单编码[28030105]名称为空",
             "需评审材料表清单编码[28030105]材料单位不能为空",
@@ -122,7 +116,7 @@ public class TenderRuleTests
         List<CLSBZGJDO> rows = Data.Unit(tender.ZBFile).CLSBZGJList;
         rows.Add(new CLSBZGJDO { XuHao = "2", BianHao = "", TheName = "", DanWei = "", ZHDJ = "" });
         rows.Add(new CLSBZGJDO { XuHao = "3", BianHao = "01010101", TheName = "钢筋", DanWei = "斗", ZHDJ = "0" });
-        AssertFindings(Check(tender),
+        Data.AssertFindings(Check(tender),
             "材料设备暂估价序号[2]编码不能为空",
             "材料设备暂估价编码[]名称为空",
             "材料设备暂估价编码[]材料单位不能为空",
@@ -139,7 +133,7 @@ public class TenderRuleTests
         List<JGCLSBDO> rows = Data.Unit(tender.ZBFile).JGCLSBList;
         rows.Add(new JGCLSBDO { XuHao = "2", BianHao = "04010101", TheName = "", DanWei = "", ZHDJ = "" });
         rows.Add(new JGCLSBDO { XuHao = "3", BianHao = "04010102", TheName = "砂", DanWei = "斗", ZHDJ = "-1" });
-        AssertFindings(Check(tender),
+        Data.AssertFindings(Check(tender),
             "甲供材料或设备清单编码[04010101]重复",
             "甲供材料或设备清单编码[04010101]名称为空",
             "甲供材料或设备清单编码为[04010101]的材料单位不能为空",
@@ -160,7 +154,7 @@ public class TenderRuleTests
         fees.Single(f => f.TheName == "规费").JC = "直接费";
         fees.Single(f => f.TheName == "税金").FL = "10";
         fees.Single(f => f.TheName == "税金").JC = "造价";
-        AssertFindings(Check(tender),
+        Data.AssertFindings(Check(tender),
             "安全文明施工措施费费率应等于2.3，不能为“2.4”",
             "安全文明施工措施费计算基础应等于分部分项工程费，不能为“人工费”",
             "规费费率应等于3.3，不能为“3.4”",
