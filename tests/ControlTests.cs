@@ -71,8 +71,7 @@ public class ControlTests
         Data.Unit(tender.ZBFile).FbfxList[1].DanWei = "平米";
         ResultDO result = Assert.Single(JianCe(tender, "1"));
         Assert.Equal("GC01", result.GCNUM);
-        Assert.Equal("未通过", result.Result);
-        Assert.Equal(new[] { "<span class=\"r_f\">★</span>分部分项表清单序号[2]单位不唯一" }, result.FalseList);
+        Data.AssertFindings(result, "分部分项表清单序号[2]单位不唯一");
     }
 
     [Fact]
@@ -81,8 +80,7 @@ public class ControlTests
         DanXiang bid = Data.Bid();
         Data.Unit(bid.TBFile).FbfxList[0].TheName = "场地平整";
         ResultDO result = Assert.Single(JianCe(bid, "2"));
-        Assert.Equal("未通过", result.Result);
-        Assert.Equal(new[] { "<span class=\"r_f\">★</span>分部分项表清单序号[1]名称与DZB文件不一致，当前为“场地平整”，DZB文件为“平整场地”" }, result.FalseList);
+        Data.AssertFindings(result, "分部分项表清单序号[1]名称与DZB文件不一致，当前为“场地平整”，DZB文件为“平整场地”");
     }
 
     [Fact]
