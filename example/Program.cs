@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using LorvaLin.SoftSecurityActiveX;
+using Newtonsoft.Json.Linq;
 
 // Does the browser page's part: creates the control and calls one member per command, as the page's script does.
 class Program
@@ -25,9 +26,14 @@ class Program
                 break;
             case "open": Console.WriteLine(control.GetFileData(args[1])); break;
             case "check": Console.WriteLine(control.JianCe(File.ReadAllText(args[1]))); break;
-            case "create": Console.WriteLine(control.CreateFile(File.ReadAllText(args[1]))); break;
+            case "create":
+                // As the page does: the file picked through GetFileData, with the page's settings from FILE laid over it.
+                JObject data = JObject.Parse(control.GetFileData(args[1]));
+                data.Merge(JObject.Parse(File.ReadAllText(args[2])));
+                Console.WriteLine(control.CreateFile(data.ToString()));
+                break;
             default:
-                Console.WriteLine("usage: machinecode | current | checkversion | safety | open TYPE | check FILE | create FILE");
+                Console.WriteLine("usage: machinecode | current | checkversion | safety | open TYPE | check FILE | create TYPE FILE");
                 return 1;
         }
         return 0;

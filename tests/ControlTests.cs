@@ -95,4 +95,18 @@ public class ControlTests
         Assert.Equal(2, result.FalseList.Count);
         Assert.Contains("人材机库材料编码[00010101]单价应等于'120'，当前为“130”", result.FalseList[1]);
     }
+
+    [Fact]
+    public void CreateFileLeavesAFileThatTheControlDidNotOpenUntouched()
+    {
+        string path = System.IO.Path.GetTempFileName();
+        System.IO.File.Copy(Data.Path("bid.tbs"), path, true);
+        DanXiang bid = ReadXML2.JieXiXml(path, "TB");
+        bid.FilePath = path;
+        bid.SelType = "2";
+        bid.SuoManager = new SuoManagerDO { InterLock = "3003", CompanyName = "甲公司" };
+        bid.MachineCode = "ABCDEF0123456789";
+        Assert.StartsWith("下载失败", new SoftSecuritys().CreateFile(ReadXML2.JSONSerializeObject(bid)));
+        Assert.Equal(System.IO.File.ReadAllBytes(Data.Path("bid.tbs")), System.IO.File.ReadAllBytes(path));
+    }
 }

@@ -27,6 +27,8 @@ namespace LorvaLin.SoftSecurityActiveX
         private const int E_FAIL = unchecked((int)0x80004005);
         private const int E_NOINTERFACE = unchecked((int)0x80004002);
         private ISecuritys m_Securitys;
+        // 本控件选择过的文件，CreateFile只处理这些文件
+        private List<string> m_FilePaths = new List<string>();
 
         private bool _fSafeForScripting = true;
         private bool _fSafeForInitializing = true;
@@ -101,6 +103,7 @@ namespace LorvaLin.SoftSecurityActiveX
                         return "";
                     }
                     danxiangDO.FilePath = fk.FileName.Replace("\\", "/");
+                    m_FilePaths.Add(danxiangDO.FilePath);
                     danxiangDO.FileName = fk.SafeFileName;
 
                     return ReadXML2.JSONSerializeObject(danxiangDO);
@@ -132,6 +135,7 @@ namespace LorvaLin.SoftSecurityActiveX
                         return "";
                     }
                     danxiangDO.FilePath = fk.FileName.Replace("\\", "/");
+                    m_FilePaths.Add(danxiangDO.FilePath);
                     danxiangDO.FileName = fk.SafeFileName;
 
 
@@ -161,6 +165,7 @@ namespace LorvaLin.SoftSecurityActiveX
                         return "";
                     }
                     danxiangDO.FilePath = fk.FileName.Replace("\\", "/");
+                    m_FilePaths.Add(danxiangDO.FilePath);
                     danxiangDO.FileName = fk.SafeFileName;
                     return ReadXML2.JSONSerializeObject(danxiangDO);
                 }
@@ -188,6 +193,7 @@ namespace LorvaLin.SoftSecurityActiveX
                         return "";
                     }
                     danxiangDO.FilePath = fk.FileName.Replace("\\", "/");
+                    m_FilePaths.Add(danxiangDO.FilePath);
                     danxiangDO.FileName = fk.SafeFileName;
                     return ReadXML2.JSONSerializeObject(danxiangDO);
                 }
@@ -223,7 +229,7 @@ namespace LorvaLin.SoftSecurityActiveX
         {
             string message = "";
             DanXiang danxiangData = ReadXML2.JSONDeserializeObject(strDanXiang);
-            SuoManagerDO managerDO = danxiangData.SuoManager;
+            SuoManagerDO managerDO = danxiangData?.SuoManager;
             try
             {
                 if (danxiangData != null)
@@ -292,6 +298,7 @@ namespace LorvaLin.SoftSecurityActiveX
                             }
                             catch (Exception ex)
                             {
+                                return "下载失败，原因：" + ex.Message.Replace("\\", "/");
                             }
                             #endregion
                             System.Windows.Forms.SaveFileDialog fileDialog = new System.Windows.Forms.SaveFileDialog();
@@ -321,6 +328,10 @@ namespace LorvaLin.SoftSecurityActiveX
                     }
                     else
                     {
+                        if (!m_FilePaths.Contains(danxiangData.FilePath))
+                        {
+                            return "下载失败，原因：请先选择文件！";
+                        }
                         try
                         {
                             if (managerDO != null)
@@ -478,6 +489,7 @@ namespace LorvaLin.SoftSecurityActiveX
                         }
                         catch (Exception ex)
                         {
+                            return "下载失败，原因：" + ex.Message.Replace("\\", "/");
                         }
                         danxiangData.ZBFile.Clear();
                         System.Windows.Forms.SaveFileDialog fileDialog = new System.Windows.Forms.SaveFileDialog();
