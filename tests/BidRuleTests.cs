@@ -68,14 +68,16 @@ public class BidRuleTests
         List<CSXMDO> rows = Data.Unit(bid.TBFile).CsxmList;
         rows[0].ZHHJ = "0";
         rows[4].TheName = "夜间施工";
-        rows.Add(new CSXMDO { XuHao = "4", LeiBie = "措施项", BianMa = "", TheName = "", ShuLiang = "2", DanWei = "m", ZHHJ = "5", FL = "0" });
+        rows[5].ShuLiang = "1.5";
+        rows.Add(new CSXMDO { XuHao = "4", LeiBie = "措施项", BianMa = "", TheName = "", ShuLiang = "2.5", DanWei = "m", ZHHJ = "5", FL = "0" });
         Data.AssertFindings(Check(bid),
             "<span class=r_f>★</span>措施项目表清单序号[1]综合合价不能为\"0\"或\"负\"",
             "措施项目表清单序号[2]名称(“夜间施工”)与DZB文件(“冬雨季、夜间施工措施费”)不一致",
+            "措施项目表清单序号[2.1]工程量(“1.5”)与DZB文件(“1”)不一致",
             "措施项目清单综合合价之和(13)不等于汇总分析中的措施项目费(38)",
             "新增措施项目表清单序号[4]出现间断",
             "新增措施项目表清单序号[4]名称不能为空",
-            "新增措施项目表清单序号[4]工程量必须为“1”，当前为“2”",
+            "新增措施项目表清单序号[4]工程量必须为“1”，当前为“2.5”",
             "新增措施项目表清单序号[4]单位必须为“项”，当前为“m”");
 
         rows.RemoveRange(4, 3);

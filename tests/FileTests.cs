@@ -34,6 +34,16 @@ public class FileTests
     }
 
     [Fact]
+    public void MeasureUnitPriceAndTotalAreReadFromTheirOwnFields()
+    {
+        string path = Path.GetTempFileName();
+        File.WriteAllText(path, File.ReadAllText(Data.Path("tender.zbs")).Replace("数量=\"1\" 综合合价=\"20\"", "数量=\"2\" 综合单价=\"10\" 综合合价=\"20\""));
+        CSXMDO row = ReadXML2.JieXiXml(path, "ZB").ZBFile[0].CsxmList[5];
+        Assert.Equal("10", row.ZHDJ);
+        Assert.Equal("20", row.ZHHJ);
+    }
+
+    [Fact]
     public void BidParsesIntoTheBidListWithItsLocks()
     {
         DanXiang bid = ReadXML2.JieXiXml(Data.Path("bid.tbs"), "TB");

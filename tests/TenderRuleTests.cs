@@ -1,5 +1,8 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using Code.DOF;
 using Xunit;
 
@@ -73,6 +76,34 @@ public class TenderRuleTests
             "分部分项表清单序号[2]不存在，导致序号不连续",
             "措施项目表清单名称[冬雨季、夜间施工措施费]序号不能为空",
             "措施项目表清单序号[2]不存在，导致序号不连续");
+    }
+
+    // A number that is not an integer breaks the sequence when it is checked, and is passed over when it is not.
+    [Fact]
+    public void NumbersThatAreNotIntegersBreakTheSequence()
+    {
+        DanXiang tender = Data.Tender();
+        Data.Unit(tender.ZBFile).FbfxList[1].XuHao = "2a";
+        Data.AssertFindings(Check(tender), "分部分项表清单序号[2]不存在，导致序号不连续");
+        Assert.Empty(Check(tender, 0).FalseList);
+    }
+
+    // Rate sums are cut at two decimals in any culture and at any size.
+    [Fact]
+    public void RoundCutsInACommaCultureAndForLargeValues()
+    {
+        MethodInfo round = typeof(Helpers2).GetMethod("Round", BindingFlags.NonPublic | BindingFlags.Static);
+        CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+        try
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            Assert.Equal(2.3, round.Invoke(null, new object[] { 1.5 + 0.7 + 0.1, 2 }));
+        }
+        finally
+        {
+            Thread.CurrentThread.CurrentCulture = culture;
+        }
+        Assert.Equal(1.5e16, round.Invoke(null, new object[] { 1.5e16, 2 }));
     }
 
     [Fact]

@@ -188,7 +188,7 @@ namespace Code.DOF
                                 }
                             }
                         }
-                        if (item.XuHao == "" || int.Parse(item.XuHao) != texu)
+                        if (item.XuHao == "" || !int.TryParse(item.XuHao, out int xuhao) || xuhao != texu)
                         {
                             if (isValidate.ZB_FBFX_IsVal1 == 1)
                             {
@@ -228,13 +228,13 @@ namespace Code.DOF
 
                         if (isValidate.ZB_FBFX_IsVal4 > 0)
                         {
-                            if (item.BianMa != "")
+                            if (item.BianMa.Length >= 3)
                             {
                                 int tom = 0;
                                 for (int i = j - 1; i >= 0; i--)
                                 {
                                     FBFXDO itemm = gc.FbfxList[i];
-                                    if (itemm.BianMa != "" && item.BianMa.Substring(0, item.BianMa.Length - 3) == itemm.BianMa.Substring(0, itemm.BianMa.Length - 3))
+                                    if (itemm.BianMa.Length >= 3 && item.BianMa.Substring(0, item.BianMa.Length - 3) == itemm.BianMa.Substring(0, itemm.BianMa.Length - 3))
                                     {
                                         tom++;
                                     }
@@ -610,7 +610,7 @@ namespace Code.DOF
 
                         if (item.XuHao == "1.1" || item.XuHao == "1.2" || item.XuHao == "1.3")
                         {
-                            aqwmfl += double.Parse(item.FL);
+                            aqwmfl += string.IsNullOrEmpty(item.FL) ? 0 : double.Parse(item.FL);
                         }
 
                     }
@@ -1154,7 +1154,7 @@ namespace Code.DOF
                                 {
                                     if (gc.GFSJList[h].DaiHao == "D1" || gc.GFSJList[h].DaiHao == "D2" || gc.GFSJList[h].DaiHao == "D3" || gc.GFSJList[h].DaiHao == "D4" || gc.GFSJList[h].DaiHao == "D5" || gc.GFSJList[h].DaiHao == "D6" || gc.GFSJList[h].DaiHao == "D7" || gc.GFSJList[h].DaiHao == "D8")
                                     {
-                                        gge += double.Parse(gc.GFSJList[h].FL);
+                                        gge += string.IsNullOrEmpty(gc.GFSJList[h].FL) ? 0 : double.Parse(gc.GFSJList[h].FL);
                                     }
                                 }
                                 if (Round(gge, 2) != isValidate.ZB_GF_FL)

@@ -349,10 +349,10 @@ namespace Code.DOF
                                         {
                                             // Matching is on the exact XuHao strings "1.1", "1.2"
                                             // and "1.3". A row written as "1.10" or " 1.1" is not
-                                            // counted. Every matched row must have a parseable FL.
+                                            // counted. A matched row with an empty FL adds nothing.
                                             if (ZBFile[n].CsxmList[u].XuHao == "1.1" || ZBFile[n].CsxmList[u].XuHao == "1.2" || ZBFile[n].CsxmList[u].XuHao == "1.3")
                                             {
-                                                AQWMSGCS_F += double.Parse(ZBFile[n].CsxmList[u].FL);
+                                                AQWMSGCS_F += string.IsNullOrEmpty(ZBFile[n].CsxmList[u].FL) ? 0 : double.Parse(ZBFile[n].CsxmList[u].FL);
                                             }
                                         }
                                     }
@@ -362,7 +362,7 @@ namespace Code.DOF
                                         {
                                             if (gcdo.CsxmList[u].XuHao == "1.1" || gcdo.CsxmList[u].XuHao == "1.2" || gcdo.CsxmList[u].XuHao == "1.3")
                                             {
-                                                AQWMSGCS_BG_F += double.Parse(gcdo.CsxmList[u].FL);
+                                                AQWMSGCS_BG_F += string.IsNullOrEmpty(gcdo.CsxmList[u].FL) ? 0 : double.Parse(gcdo.CsxmList[u].FL);
                                             }
                                         }
                                     }
@@ -468,7 +468,7 @@ namespace Code.DOF
                                                 }
                                             // TB_CSXM_IsVal4:措施项目清单项工程量与报告不一致
                                             if (isValidate.TB_CSXM_IsVal4 > 0)
-                                                if (int.Parse(csxm.ShuLiang) != int.Parse(ZBFile[l].CsxmList[n].ShuLiang))
+                                                if (double.Parse(csxm.ShuLiang) != double.Parse(ZBFile[l].CsxmList[n].ShuLiang))
                                                 {
                                                     if (isValidate.TB_CSXM_IsVal4 == 1)
                                                         resultDO.FalseList.Add("<span class=\"b_f\">☆</span>措施项目表清单序号[" + csxm.XuHao + "]工程量(“" + csxm.ShuLiang + "”)与DZB文件(“" + ZBFile[l].CsxmList[n].ShuLiang + "”)不一致");
@@ -725,10 +725,10 @@ namespace Code.DOF
                             // TB_CSXM_IsVal13:工程量
                             if (isValidate.TB_CSXM_IsVal13 > 0)
                             {
-                                // An empty quantity passes. Any other value must parse as an
-                                // integer and equal 1, so "1.0" throws instead of being accepted.
+                                // An empty quantity passes. Any other value must parse as a
+                                // number and equal 1, so "1.0" is accepted.
                                 if (!string.IsNullOrEmpty(csxm.ShuLiang))
-                                    if (int.Parse(csxm.ShuLiang) != 1)
+                                    if (double.Parse(csxm.ShuLiang) != 1)
                                     {
                                         if (isValidate.TB_CSXM_IsVal13 == 1)
                                             resultDO.FalseList.Add("<span class=\"b_f\">☆</span>新增措施项目表清单序号[" + csxm.XuHao + "]工程量必须为“1”，当前为“" + csxm.ShuLiang + "”");
@@ -2048,18 +2048,18 @@ namespace Code.DOF
                                     {
                                         for (int k = 0; k < ZBFile[l].GFSJList.Count; k++)
                                         {
-                                            // Every row with DaiHao D1–D8 must have a parseable
-                                            // FL. Other DaiHao values are ignored.
+                                            // Rows with DaiHao D1–D8 add their FL, an empty FL adding
+                                            // nothing. Other DaiHao values are ignored.
                                             if (ZBFile[l].GFSJList[k].DaiHao == "D1" || ZBFile[l].GFSJList[k].DaiHao == "D2" || ZBFile[l].GFSJList[k].DaiHao == "D3" || ZBFile[l].GFSJList[k].DaiHao == "D4" || ZBFile[l].GFSJList[k].DaiHao == "D5" || ZBFile[l].GFSJList[k].DaiHao == "D6" || ZBFile[l].GFSJList[k].DaiHao == "D7" || ZBFile[l].GFSJList[k].DaiHao == "D8")
                                             {
-                                                iValue += double.Parse(ZBFile[l].GFSJList[k].FL);
+                                                iValue += string.IsNullOrEmpty(ZBFile[l].GFSJList[k].FL) ? 0 : double.Parse(ZBFile[l].GFSJList[k].FL);
                                             }
                                         }
                                         for (int k = 0; k < gcdo.GFSJList.Count; k++)
                                         {
                                             if (gcdo.GFSJList[k].DaiHao == "D1" || gcdo.GFSJList[k].DaiHao == "D2" || gcdo.GFSJList[k].DaiHao == "D3" || gcdo.GFSJList[k].DaiHao == "D4" || gcdo.GFSJList[k].DaiHao == "D5" || gcdo.GFSJList[k].DaiHao == "D6" || gcdo.GFSJList[k].DaiHao == "D7" || gcdo.GFSJList[k].DaiHao == "D8")
                                             {
-                                                iValue2 += double.Parse(gcdo.GFSJList[k].FL);
+                                                iValue2 += string.IsNullOrEmpty(gcdo.GFSJList[k].FL) ? 0 : double.Parse(gcdo.GFSJList[k].FL);
                                             }
                                         }
                                     }

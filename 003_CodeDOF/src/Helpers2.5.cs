@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace Code.DOF
 {
@@ -20,7 +21,7 @@ namespace Code.DOF
             {
                 d += -5 * Math.Pow(10, -(i + 1));
             }
-            string sd = d.ToString();
+            string sd = d.ToString("0.###############", CultureInfo.InvariantCulture);
             string sNewD;
             string[] strs = sd.Split(new char[] { '.' });
             int m = sd.IndexOf('.');
@@ -37,7 +38,7 @@ namespace Code.DOF
             }
             // A whole number gives an empty fraction, and "12." still parses back as 12.
             sNewD = s1 + "." + s2;
-            d = double.Parse(sNewD);
+            d = double.Parse(sNewD, CultureInfo.InvariantCulture);
             return (d);
         }
     }

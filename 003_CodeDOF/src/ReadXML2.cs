@@ -328,7 +328,7 @@ namespace Code.DOF
                                                     if (item.Attributes["名称"] != null) csxm.TheName = item.Attributes["名称"].Value;
                                                     if (item.Attributes["单位"] != null) csxm.DanWei = item.Attributes["单位"].Value;
                                                     if (item.Attributes["数量"] != null) csxm.ShuLiang = item.Attributes["数量"].Value;
-                                                    if (item.Attributes["综合合价"] != null) csxm.ZHDJ = item.Attributes["综合合价"].Value;
+                                                    if (item.Attributes["综合单价"] != null) csxm.ZHDJ = item.Attributes["综合单价"].Value;
                                                     if (item.Attributes["综合合价"] != null) csxm.ZHHJ = item.Attributes["综合合价"].Value;
                                                     if (item.Attributes["计费基础表达式"] != null) csxm.JC = item.Attributes["计费基础表达式"].Value;
                                                     if (item.Attributes["费率"] != null) csxm.FL = item.Attributes["费率"].Value;
