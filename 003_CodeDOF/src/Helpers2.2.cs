@@ -610,7 +610,7 @@ namespace Code.DOF
 
                         if (item.XuHao == "1.1" || item.XuHao == "1.2" || item.XuHao == "1.3")
                         {
-                            aqwmfl += string.IsNullOrEmpty(item.FL) ? 0 : double.Parse(item.FL);
+                            aqwmfl += ParseRate(item.FL);
                         }
 
                     }
@@ -1154,7 +1154,7 @@ namespace Code.DOF
                                 {
                                     if (gc.GFSJList[h].DaiHao == "D1" || gc.GFSJList[h].DaiHao == "D2" || gc.GFSJList[h].DaiHao == "D3" || gc.GFSJList[h].DaiHao == "D4" || gc.GFSJList[h].DaiHao == "D5" || gc.GFSJList[h].DaiHao == "D6" || gc.GFSJList[h].DaiHao == "D7" || gc.GFSJList[h].DaiHao == "D8")
                                     {
-                                        gge += string.IsNullOrEmpty(gc.GFSJList[h].FL) ? 0 : double.Parse(gc.GFSJList[h].FL);
+                                        gge += ParseRate(gc.GFSJList[h].FL);
                                     }
                                 }
                                 if (Round(gge, 2) != isValidate.ZB_GF_FL)

@@ -352,7 +352,7 @@ namespace Code.DOF
                                             // counted. A matched row with an empty FL adds nothing.
                                             if (ZBFile[n].CsxmList[u].XuHao == "1.1" || ZBFile[n].CsxmList[u].XuHao == "1.2" || ZBFile[n].CsxmList[u].XuHao == "1.3")
                                             {
-                                                AQWMSGCS_F += string.IsNullOrEmpty(ZBFile[n].CsxmList[u].FL) ? 0 : double.Parse(ZBFile[n].CsxmList[u].FL);
+                                                AQWMSGCS_F += ParseRate(ZBFile[n].CsxmList[u].FL);
                                             }
                                         }
                                     }
@@ -362,7 +362,7 @@ namespace Code.DOF
                                         {
                                             if (gcdo.CsxmList[u].XuHao == "1.1" || gcdo.CsxmList[u].XuHao == "1.2" || gcdo.CsxmList[u].XuHao == "1.3")
                                             {
-                                                AQWMSGCS_BG_F += string.IsNullOrEmpty(gcdo.CsxmList[u].FL) ? 0 : double.Parse(gcdo.CsxmList[u].FL);
+                                                AQWMSGCS_BG_F += ParseRate(gcdo.CsxmList[u].FL);
                                             }
                                         }
                                     }
@@ -2052,14 +2052,14 @@ namespace Code.DOF
                                             // nothing. Other DaiHao values are ignored.
                                             if (ZBFile[l].GFSJList[k].DaiHao == "D1" || ZBFile[l].GFSJList[k].DaiHao == "D2" || ZBFile[l].GFSJList[k].DaiHao == "D3" || ZBFile[l].GFSJList[k].DaiHao == "D4" || ZBFile[l].GFSJList[k].DaiHao == "D5" || ZBFile[l].GFSJList[k].DaiHao == "D6" || ZBFile[l].GFSJList[k].DaiHao == "D7" || ZBFile[l].GFSJList[k].DaiHao == "D8")
                                             {
-                                                iValue += string.IsNullOrEmpty(ZBFile[l].GFSJList[k].FL) ? 0 : double.Parse(ZBFile[l].GFSJList[k].FL);
+                                                iValue += ParseRate(ZBFile[l].GFSJList[k].FL);
                                             }
                                         }
                                         for (int k = 0; k < gcdo.GFSJList.Count; k++)
                                         {
                                             if (gcdo.GFSJList[k].DaiHao == "D1" || gcdo.GFSJList[k].DaiHao == "D2" || gcdo.GFSJList[k].DaiHao == "D3" || gcdo.GFSJList[k].DaiHao == "D4" || gcdo.GFSJList[k].DaiHao == "D5" || gcdo.GFSJList[k].DaiHao == "D6" || gcdo.GFSJList[k].DaiHao == "D7" || gcdo.GFSJList[k].DaiHao == "D8")
                                             {
-                                                iValue2 += string.IsNullOrEmpty(gcdo.GFSJList[k].FL) ? 0 : double.Parse(gcdo.GFSJList[k].FL);
+                                                iValue2 += ParseRate(gcdo.GFSJList[k].FL);
                                             }
                                         }
                                     }

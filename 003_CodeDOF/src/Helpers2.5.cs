@@ -41,5 +41,13 @@ namespace Code.DOF
             d = double.Parse(sNewD, CultureInfo.InvariantCulture);
             return (d);
         }
+
+        /// <summary>
+        /// A fee rate as a number; an empty rate adds nothing to a sum.
+        /// </summary>
+        private static double ParseRate(string fl)
+        {
+            return string.IsNullOrEmpty(fl) ? 0 : double.Parse(fl);
+        }
     }
 }
