@@ -1537,8 +1537,8 @@ namespace Code.DOF
                                 // reported.
                                 for (int ll = 0; ll < DW.Count; ll++)
                                 {
-                                    if ((object)pscl.DanWei != null)
-                                        if (pscl.DanWei.ToLower() == DW[ll].ToString().ToLower()) { isFindIt1 = true; break; }
+                                    if (pscl.DanWei != null)
+                                        if (pscl.DanWei.ToLower() == DW[ll].ToLower()) { isFindIt1 = true; break; }
                                 }
 
                                 // A unit that is not in DW is reported with the text "单位不唯一".

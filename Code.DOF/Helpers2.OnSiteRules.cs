@@ -660,13 +660,13 @@ namespace Code.DOF
         {
             string bianhao = dezmdo.BianHao;
             // The sub-item code is split at its first '-'. A code without '-' is never checked.
-            int xiahuaxianIndex = bianhao.IndexOf('-');
-            if (xiahuaxianIndex > -1)
+            int dashIndex = bianhao.IndexOf('-');
+            if (dashIndex > -1)
             {
                 // The consumption check runs only when the text after the '-' parses fully as an
                 // int. For example, "01-0012" gives 12 and is checked, while "01-12A" is treated
                 // as a custom item and skipped.
-                string bianhaoHalf = bianhao.Substring(xiahuaxianIndex + 1);
+                string bianhaoHalf = bianhao.Substring(dashIndex + 1);
                 int theBianhao = 0;
                 // 定额扩充的子目不判断人材机含量调整
                 if (int.TryParse(bianhaoHalf, out theBianhao) && isValidate.FBFX_CSXM_IsVal > 0)

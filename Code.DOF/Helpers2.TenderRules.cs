@@ -11,7 +11,7 @@ namespace Code.DOF
         /// </summary>
         public static List<ResultDO> ValidateZBFile(DanXiang danxiang, IsValidateDO isValidate)
         {
-            List<ResultDO> List = new List<ResultDO>();
+            List<ResultDO> resultList = new List<ResultDO>();
 
             List<GCDO> zbjclist = danxiang.ZBFile;
             if (zbjclist != null)
@@ -347,7 +347,7 @@ namespace Code.DOF
                                 bool flag = false;
                                 for (int i = 0; i < dwlist.Count; i++)
                                 {
-                                    if (item.DanWei.ToLower() == dwlist[i].ToString().ToLower())
+                                    if (item.DanWei.ToLower() == dwlist[i].ToLower())
                                     {
                                         flag = true;
                                         break;
@@ -453,7 +453,7 @@ namespace Code.DOF
 
                             if (item.LeiBie == "措施项")
                             {
-                                if (item.XuHao == "" || double.Parse(item.XuHao) != Convert.ToDouble(CsTexu))
+                                if (item.XuHao == "" || double.Parse(item.XuHao) != CsTexu)
                                 {
                                     if (isValidate.ZB_CSXM_IsVal1 == 1)
                                     {
@@ -645,7 +645,7 @@ namespace Code.DOF
                             bool flag = false;
                             for (int i = 0; i < psmcarr.Count; i++)
                             {
-                                if (item.BianHao == psmcarr[i].ToString())
+                                if (item.BianHao == psmcarr[i])
                                 {
                                     flag = true;
                                     break;
@@ -706,7 +706,7 @@ namespace Code.DOF
                                 bool flag = false;
                                 for (int i = 0; i < dwlist.Count; i++)
                                 {
-                                    if (item.DanWei.ToLower() == dwlist[i].ToString().ToLower())
+                                    if (item.DanWei.ToLower() == dwlist[i].ToLower())
                                     {
                                         flag = true;
                                         break;
@@ -773,7 +773,7 @@ namespace Code.DOF
                             bool flag = false;
                             for (int i = 0; i < clszgjarr.Count; i++)
                             {
-                                if (item.BianHao == clszgjarr[i].ToString())
+                                if (item.BianHao == clszgjarr[i])
                                 {
                                     flag = true;
                                     break;
@@ -834,7 +834,7 @@ namespace Code.DOF
                                 bool flag = false;
                                 for (int i = 0; i < dwlist.Count; i++)
                                 {
-                                    if (item.DanWei.ToLower() == dwlist[i].ToString().ToLower())
+                                    if (item.DanWei.ToLower() == dwlist[i].ToLower())
                                     {
                                         flag = true;
                                         break;
@@ -901,7 +901,7 @@ namespace Code.DOF
                             bool flag = false;
                             for (int i = 0; i < jgcsarr.Count; i++)
                             {
-                                if (item.BianHao == jgcsarr[i].ToString())
+                                if (item.BianHao == jgcsarr[i])
                                 {
                                     flag = true;
                                     break;
@@ -962,7 +962,7 @@ namespace Code.DOF
                                 bool flag = false;
                                 for (int i = 0; i < dwlist.Count; i++)
                                 {
-                                    if (item.DanWei.ToLower() == dwlist[i].ToString().ToLower())
+                                    if (item.DanWei.ToLower() == dwlist[i].ToLower())
                                     {
                                         flag = true;
                                         break;
@@ -1214,12 +1214,12 @@ namespace Code.DOF
 
                     #endregion
 
-                    List.Add(resultdo);
+                    resultList.Add(resultdo);
 
                 }
             }
 
-            return List;
+            return resultList;
         }
     }
 }

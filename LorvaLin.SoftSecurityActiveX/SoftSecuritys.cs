@@ -79,18 +79,18 @@ namespace LorvaLin.SoftSecurityActiveX
         /// </param>
         public string GetFileData(string type)
         {
-            System.Windows.Forms.OpenFileDialog fk = new System.Windows.Forms.OpenFileDialog();
+            System.Windows.Forms.OpenFileDialog fileDialog = new System.Windows.Forms.OpenFileDialog();
 
             if (type == "one")
             {
-                fk.Filter = "zbs文件(*.zbs)|*.zbs";
-                fk.FilterIndex = 0;
-                if (fk.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                fileDialog.Filter = "zbs文件(*.zbs)|*.zbs";
+                fileDialog.FilterIndex = 0;
+                if (fileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     DanXiang danxiangDO = null;
                     try
                     {
-                        danxiangDO = ReadXML2.JieXiXml(fk.FileName, "ZB");
+                        danxiangDO = ReadXML2.JieXiXml(fileDialog.FileName, "ZB");
                     }
                     catch (Exception ex)
                     {
@@ -102,9 +102,9 @@ namespace LorvaLin.SoftSecurityActiveX
                         System.Windows.Forms.MessageBox.Show("zbs文件已损坏，请重新选择文件！", "提示");
                         return "";
                     }
-                    danxiangDO.FilePath = fk.FileName.Replace("\\", "/");
+                    danxiangDO.FilePath = fileDialog.FileName.Replace("\\", "/");
                     m_FilePaths.Add(danxiangDO.FilePath);
-                    danxiangDO.FileName = fk.SafeFileName;
+                    danxiangDO.FileName = fileDialog.SafeFileName;
 
                     return ReadXML2.JSONSerializeObject(danxiangDO);
                 }
@@ -115,14 +115,14 @@ namespace LorvaLin.SoftSecurityActiveX
             }
             else if (type == "tow")
             {
-                fk.Filter = "dzb文件(*.dzb)|*.dzb";
-                fk.FilterIndex = 0;
-                if (fk.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                fileDialog.Filter = "dzb文件(*.dzb)|*.dzb";
+                fileDialog.FilterIndex = 0;
+                if (fileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     DanXiang danxiangDO = null;
                     try
                     {
-                        danxiangDO = ReadXML2.LoadFile(fk.FileName);
+                        danxiangDO = ReadXML2.LoadFile(fileDialog.FileName);
                     }
                     catch (Exception ex)
                     {
@@ -134,9 +134,9 @@ namespace LorvaLin.SoftSecurityActiveX
                         System.Windows.Forms.MessageBox.Show("dzb文件已损坏，请重新选择文件！", "提示");
                         return "";
                     }
-                    danxiangDO.FilePath = fk.FileName.Replace("\\", "/");
+                    danxiangDO.FilePath = fileDialog.FileName.Replace("\\", "/");
                     m_FilePaths.Add(danxiangDO.FilePath);
-                    danxiangDO.FileName = fk.SafeFileName;
+                    danxiangDO.FileName = fileDialog.SafeFileName;
 
 
                     return ReadXML2.JSONSerializeObject(danxiangDO);
@@ -145,14 +145,14 @@ namespace LorvaLin.SoftSecurityActiveX
             }
             else if (type == "three")
             {
-                fk.Filter = "tbs文件(*.tbs)|*.tbs";
-                fk.FilterIndex = 0;
-                if (fk.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                fileDialog.Filter = "tbs文件(*.tbs)|*.tbs";
+                fileDialog.FilterIndex = 0;
+                if (fileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     DanXiang danxiangDO = null;
                     try
                     {
-                        danxiangDO = ReadXML2.JieXiXml(fk.FileName, "TB");
+                        danxiangDO = ReadXML2.JieXiXml(fileDialog.FileName, "TB");
                     }
                     catch (Exception ex)
                     {
@@ -164,23 +164,23 @@ namespace LorvaLin.SoftSecurityActiveX
                         System.Windows.Forms.MessageBox.Show("tbs文件已损坏，请重新选择文件！", "提示");
                         return "";
                     }
-                    danxiangDO.FilePath = fk.FileName.Replace("\\", "/");
+                    danxiangDO.FilePath = fileDialog.FileName.Replace("\\", "/");
                     m_FilePaths.Add(danxiangDO.FilePath);
-                    danxiangDO.FileName = fk.SafeFileName;
+                    danxiangDO.FileName = fileDialog.SafeFileName;
                     return ReadXML2.JSONSerializeObject(danxiangDO);
                 }
                 return "";
             }
             else
             {
-                fk.Filter = "bd文件(*.bd)|*.bd";
-                fk.FilterIndex = 0;
-                if (fk.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                fileDialog.Filter = "bd文件(*.bd)|*.bd";
+                fileDialog.FilterIndex = 0;
+                if (fileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     DanXiang danxiangDO = null;
                     try
                     {
-                        danxiangDO = ReadXML2.JieXiXml(fk.FileName, "TB");
+                        danxiangDO = ReadXML2.JieXiXml(fileDialog.FileName, "TB");
                     }
                     catch (Exception ex)
                     {
@@ -192,9 +192,9 @@ namespace LorvaLin.SoftSecurityActiveX
                         System.Windows.Forms.MessageBox.Show("bd文件已损坏，请重新选择文件！", "提示");
                         return "";
                     }
-                    danxiangDO.FilePath = fk.FileName.Replace("\\", "/");
+                    danxiangDO.FilePath = fileDialog.FileName.Replace("\\", "/");
                     m_FilePaths.Add(danxiangDO.FilePath);
-                    danxiangDO.FileName = fk.SafeFileName;
+                    danxiangDO.FileName = fileDialog.SafeFileName;
                     return ReadXML2.JSONSerializeObject(danxiangDO);
                 }
                 return "";
@@ -209,19 +209,19 @@ namespace LorvaLin.SoftSecurityActiveX
 
             if (danxiangData.SelType == "1")
             {//招标文件
-                List<ResultDO> listResut = Helpers2.ValidateZBFile(danxiangData, danxiangData.IsValidate);
-                return ReadXML2.JSONSerializeList(listResut);
+                List<ResultDO> listResult = Helpers2.ValidateZBFile(danxiangData, danxiangData.IsValidate);
+                return ReadXML2.JSONSerializeList(listResult);
             }
             else if (danxiangData.SelType == "2")
             {//投标文件
-                List<ResultDO> listResut = Helpers2.ValidateTBFile(danxiangData, danxiangData.IsValidate);
-                return ReadXML2.JSONSerializeList(listResut);
+                List<ResultDO> listResult = Helpers2.ValidateTBFile(danxiangData, danxiangData.IsValidate);
+                return ReadXML2.JSONSerializeList(listResult);
             }
             else
             {//现场开标文件
                 List<ResultDO> listTB = Helpers2.ValidateTBFile(danxiangData, danxiangData.IsValidate);
-                List<ResultDO> listResut = Helpers2.ValidateSXJFile(danxiangData, danxiangData.IsValidate, listTB);
-                return ReadXML2.JSONSerializeList(listResut);
+                List<ResultDO> listResult = Helpers2.ValidateSXJFile(danxiangData, danxiangData.IsValidate, listTB);
+                return ReadXML2.JSONSerializeList(listResult);
             }
         }
 
@@ -247,7 +247,7 @@ namespace LorvaLin.SoftSecurityActiveX
                                     string[] arZBLocks = danxiangData.Z_ZBLocks.Split(',');
                                     for (int j = 0; j < arZBLocks.Length; j++)
                                     {
-                                        if (managerDO.InterLock == arZBLocks[j].ToString())
+                                        if (managerDO.InterLock == arZBLocks[j])
                                         {
                                             indexLocks = j;
                                             break;
@@ -267,11 +267,11 @@ namespace LorvaLin.SoftSecurityActiveX
                                     {
                                         if (k == 0)
                                         {
-                                            strIndex = strIndex + arCBTime[k].ToString();
+                                            strIndex = strIndex + arCBTime[k];
                                         }
                                         else
                                         {
-                                            strIndex = strIndex + "," + arCBTime[k].ToString();
+                                            strIndex = strIndex + "," + arCBTime[k];
                                         }
                                     }
                                     danxiangData.Z_ZBHCTime = strIndex;
@@ -376,11 +376,11 @@ namespace LorvaLin.SoftSecurityActiveX
                                                     {
                                                         if (k == 0)
                                                         {
-                                                            strIndex = strIndex + arTBTime[k].ToString();
+                                                            strIndex = strIndex + arTBTime[k];
                                                         }
                                                         else
                                                         {
-                                                            strIndex = strIndex + "," + arTBTime[k].ToString();
+                                                            strIndex = strIndex + "," + arTBTime[k];
                                                         }
                                                     }
                                                     danxiangData.T_ZBHCTime = strIndex;
@@ -413,7 +413,7 @@ namespace LorvaLin.SoftSecurityActiveX
                                             attr.Add("企业名称", managerDO.CompanyName);
                                             attr.Add("时间", danxiangData.T_ZBHCTime);
                                             attr.Add("电脑串号", danxiangData.MachineCode);
-                                            insertCurrentNodeAttrube(xmlNode, attr, xmlDoc);
+                                            insertCurrentNodeAttribute(xmlNode, attr, xmlDoc);
                                         }
                                         if (xmlNode.Name == "投标信息表")
                                         {
@@ -444,11 +444,11 @@ namespace LorvaLin.SoftSecurityActiveX
                                                 {
                                                     if (k == 0)
                                                     {
-                                                        strIndex = strIndex + arTBTime[k].ToString();
+                                                        strIndex = strIndex + arTBTime[k];
                                                     }
                                                     else
                                                     {
-                                                        strIndex = strIndex + "," + arTBTime[k].ToString();
+                                                        strIndex = strIndex + "," + arTBTime[k];
                                                     }
                                                 }
                                                 danxiangData.T_TBHCTime = strIndex;
@@ -479,7 +479,7 @@ namespace LorvaLin.SoftSecurityActiveX
                                             attr.Add("企业名称", managerDO.CompanyName);
                                             attr.Add("时间", danxiangData.T_TBHCTime);
                                             attr.Add("电脑串号", danxiangData.MachineCode);
-                                            insertCurrentNodeAttrube(xmlNode, attr, xmlDoc);
+                                            insertCurrentNodeAttribute(xmlNode, attr, xmlDoc);
                                         }
                                     }
                                 }
@@ -516,7 +516,7 @@ namespace LorvaLin.SoftSecurityActiveX
                                     {
                                         File.Copy(danxiangData.FilePath, fileDialog.FileName.Substring(0, fileDialog.FileName.LastIndexOf(".")) + ".dpx", true);
                                     }
-                                    catch (Exception ex)
+                                    catch (Exception)
                                     {
                                     }
                                 }
@@ -541,7 +541,7 @@ namespace LorvaLin.SoftSecurityActiveX
             return message;
         }
 
-        private void insertCurrentNodeAttrube(XmlNode xn, Hashtable ht, XmlDocument xml)
+        private void insertCurrentNodeAttribute(XmlNode xn, Hashtable ht, XmlDocument xml)
         {
             foreach (DictionaryEntry mna in ht)
             {
