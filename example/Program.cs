@@ -27,8 +27,10 @@ class Program
             case "open": Console.WriteLine(control.GetFileData(args[1])); break;
             case "check": Console.WriteLine(control.JianCe(File.ReadAllText(args[1]))); break;
             case "create":
-                // As the page does: the file picked through GetFileData, with the page's settings from FILE laid over it.
-                JObject data = JObject.Parse(control.GetFileData(args[1]));
+                // As the page does: the file picked through GetFileData, with the page's settings from FILE laid over it; nothing picked, nothing to send.
+                string picked = control.GetFileData(args[1]);
+                if (picked == "") { Console.WriteLine(picked); break; }
+                JObject data = JObject.Parse(picked);
                 data.Merge(JObject.Parse(File.ReadAllText(args[2])));
                 Console.WriteLine(control.CreateFile(data.ToString()));
                 break;
